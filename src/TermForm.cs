@@ -39,7 +39,7 @@ public partial class TermForm : System.Windows.Forms.Form
 
 
 
-	byte bnummer = 0;
+	int bnummer = 0;
 	byte btemp = 0;
 	byte bph = 0;
 	byte bleit = 0;
@@ -482,7 +482,7 @@ public partial class TermForm : System.Windows.Forms.Form
 
 	/// <summary>
 	/// Sends one byte only when the port is open and no transfer is flagged. Callers clear LoggerAn
-	/// first to force the send. It resets AnzahlWorte so the reply is counted from 1.
+	/// first to force the send. It resets AnzahlWorte before sending, so the reply is counted from 1.
 	/// </summary>
 	private void AnfrageSenden(byte asci, bool a)
 	{
@@ -490,6 +490,7 @@ public partial class TermForm : System.Windows.Forms.Form
 			ShowMsg("sende Anfrage...");
 		if (buttonO.Tag.ToString() == "1")
 		{
+			AnzahlWorte = 0;
 				if (!LoggerAn)
 				{
 				LoggerAn = true;
@@ -497,7 +498,6 @@ public partial class TermForm : System.Windows.Forms.Form
 			}
 			else
 				ShowMsg("Übertragung noch aktiv!\r\nFehler !!!");
-			AnzahlWorte = 0;
 		}
 		else
 		{
@@ -732,9 +732,7 @@ public partial class TermForm : System.Windows.Forms.Form
 			if (wert == 255)
 			{
 				AnzahlWorte = 0;
-				// bnummer is a byte, so it wraps after 255 records. Any longer download overwrites
-				// the earliest columns of myArray, even though the array holds 6000.
-				myArray[0,bnummer] = bnummer;
+				myArray[0,bnummer] = (byte)bnummer;
 				myArray[1,bnummer] = bjahr;
 				myArray[2,bnummer] = bmonat;
 				myArray[3,bnummer] = btag;
@@ -1390,11 +1388,10 @@ public partial class TermForm : System.Windows.Forms.Form
 		{
 			ShowMsg("Länge Tabelle: " + ende + " Zeilen");
 			// was is moved back by one step because the loop adds süber before it is first used,
-			// so the first point falls on start. If it is clamped to 1, the first point lands on
-			// row 1 + süber.
+			// so the first point falls on start. If it is clamped, the first point is row 1.
 			was = start - süber;
 			if (was <= 0)
-				was = 1;
+				was = 1 - süber;
 		
 			for (int i = 1; i <= axMSChart1.RowCount; i++)
 			{
