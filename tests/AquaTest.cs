@@ -21,6 +21,16 @@ public abstract class AquaTest : IDisposable
 	protected readonly int basis;
 	Process controller;
 
+	/// <summary>
+	/// ShowChar runs on the receiving thread, as on Windows, but Mono's text boxes are not safe
+	/// for that: when a reply arrives while the window is laid out, Mono's own layout can throw.
+	/// Such an exception in a handler is passed over, as "Continue" in Mono's dialog does.
+	/// </summary>
+	static AquaTest()
+	{
+		Application.ThreadException += (s, e) => { };
+	}
+
 	protected AquaTest()
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");

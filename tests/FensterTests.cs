@@ -145,7 +145,7 @@ public class FensterTests : AquaTest
 		dialog = (s, e) =>
 		{
 			foreach (Form f in Application.OpenForms)
-				if (f != BaseTerm.frm)
+				if (f.Modal)
 				{
 					Application.Idle -= dialog;
 					f.Controls[0].Text = "COM2";
