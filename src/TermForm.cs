@@ -1569,7 +1569,7 @@ public partial class TermForm : System.Windows.Forms.Form
 	/// <summary>
 	/// Sends command 5 followed by 17 bytes in a fixed order that matches KonfigurationAuswerten,
 	/// then year, month, day, hour, minute and percent. LoggerAn is cleared before each byte so
-	/// AnfrageSenden does not refuse to send. It is left true at the end so ShowChar (auswahl 21)
+	/// AnfrageSenden does not refuse to send. The last send leaves it true so ShowChar (auswahl 21)
 	/// waits for the 255 acknowledge.
 	/// </summary>
 	public void konfigUebertragen() { 
@@ -1640,7 +1640,6 @@ public partial class TermForm : System.Windows.Forms.Form
 				pause(10);
 				LoggerAn = false;
 				AnfrageSenden(prozent, false); 
-				LoggerAn = true;
 				textBoxR.SelectionColor = Color.Black;
 			}
 		}
