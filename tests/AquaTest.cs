@@ -78,6 +78,16 @@ public abstract class AquaTest : IDisposable
 		Assert.StartsWith("bereit", controller.StandardOutput.ReadLine());
 	}
 
+	/// <summary>
+	/// The stand-in on COM1 with that state, then the start, which finds it and reads it out.
+	/// </summary>
+	protected void Verbunden(string zustand)
+	{
+		Controller(1, zustand);
+		Starten();
+		Abwarten();
+	}
+
 	protected static T C<T>(string name) where T : Control
 	{
 		return (T)BaseTerm.frm.Controls.Find(name, false)[0];

@@ -23,9 +23,7 @@ public class ControllerTests : AquaTest
 	[Fact]
 	public void AnfrageFuelltDieBoxen()
 	{
-		Controller(1, Zustand("1, 0, 1, 0, 0, 1, 1"));
-		Starten();
-		Abwarten();
+		Verbunden(Zustand("1, 0, 1, 0, 0, 1, 1"));
 		Lesen("textBox1", "textBox6", "textBox18");
 		string[] erwartet = { "25,5", "7", "123", "7", DateTime.Now.Year.ToString(), DateTime.Now.Month.ToString(), DateTime.Now.Day.ToString(),
 			"23,5", "26,5", "6,7", "7,2", "100", "180", "8", "20", "10", "18", "80" };
@@ -65,9 +63,7 @@ public class ControllerTests : AquaTest
 	[Fact]
 	public void GrenzwerteKommenVomControllerZurueck()
 	{
-		Controller(1, Zustand());
-		Starten();
-		Abwarten();
+		Verbunden(Zustand());
 		C<TextBox>("textBox6").Text = "24";
 		C<TextBox>("textBox9").Text = "7,4";
 		C<TextBox>("textBox16").Text = "19";
@@ -81,9 +77,7 @@ public class ControllerTests : AquaTest
 	[Fact]
 	public void FalscheEingabeSendetNichts()
 	{
-		Controller(1, Zustand());
-		Starten();
-		Abwarten();
+		Verbunden(Zustand());
 		C<TextBox>("textBox7").Text = "27";
 		foreach (string falsch in new[] { "50", "abc" })
 		{
@@ -100,9 +94,7 @@ public class ControllerTests : AquaTest
 	[Fact]
 	public void Button6StelltDieUhr()
 	{
-		Controller(1, Zustand());
-		Starten();
-		Abwarten();
+		Verbunden(Zustand());
 		C<DateTimePicker>("dateTimePicker1").Value = new DateTime(2025, 3, 4, 5, 6, 0);
 		C<Button>("button6").PerformClick();
 		Warte(() => Meldungen.Contains("...erfolgreich aktualisiert"));
@@ -113,9 +105,7 @@ public class ControllerTests : AquaTest
 	[Fact]
 	public void RelaistestSchaltetRelais()
 	{
-		Controller(1, Zustand());
-		Starten();
-		Abwarten();
+		Verbunden(Zustand());
 		C<Button>("button7").PerformClick();
 		Assert.Equal("Relaistest aus", C<Button>("button7").Text);
 		C<CheckBox>("checkBox1").Checked = true;
@@ -134,9 +124,7 @@ public class ControllerTests : AquaTest
 	[Fact]
 	public void CheckBox7SchaltetRelais7AusserhalbDesTests()
 	{
-		Controller(1, Zustand());
-		Starten();
-		Abwarten();
+		Verbunden(Zustand());
 		C<CheckBox>("checkBox7").Checked = true;
 		BaseTerm.frm.Close();
 		Starten(null);
