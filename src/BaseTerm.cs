@@ -29,12 +29,22 @@ public class BaseTerm : CommBase
 		return settings;
 	}
 
+	bool probe;
+
 	/// <summary>
-	/// Runs on the receiving thread: SucheAqua busy-waits on the UI thread and must see the answer meanwhile.
+	/// The answer to the probe (84) goes to ShowChar on the receiving thread: SucheAqua busy-waits on
+	/// the UI thread and must see it meanwhile. Every other byte waits for the UI thread, as a change of
+	/// text from another thread does on Windows: Mono's controls are not safe across threads.
 	/// </summary>
 	protected override void OnRxChar(byte c)
 	{
-		frm.ShowChar(c, false);
+		if (probe)
+		{
+			probe = false;
+			frm.ShowChar(c, false);
+		}
+		else
+			frm.BeginInvoke((MethodInvoker)delegate { frm.ShowChar(c, false); });
 	}
 
 	protected override void AfterOpen()
@@ -44,12 +54,18 @@ public class BaseTerm : CommBase
 
 	protected override void BeforeClose()
 	{
-		frm.OnClose();
-		frm.ShowMsg(">>>> OFFLINE");
+		if (frm.InvokeRequired)
+			frm.BeginInvoke((MethodInvoker)BeforeClose);
+		else
+		{
+			frm.OnClose();
+			frm.ShowMsg(">>>> OFFLINE");
+		}
 	}
 
 	public void SendChar(byte c)
 	{
+		probe = c == 84;
 		try
 		{
 			Send(c);

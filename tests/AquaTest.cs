@@ -21,16 +21,6 @@ public abstract class AquaTest : IDisposable
 	protected readonly int basis;
 	Process controller;
 
-	/// <summary>
-	/// ShowChar runs on the receiving thread, as on Windows, but Mono's text boxes are not safe
-	/// for that: when a reply arrives while the window is laid out, Mono's own layout can throw.
-	/// Such an exception in a handler is passed over, as "Continue" in Mono's dialog does.
-	/// </summary>
-	static AquaTest()
-	{
-		Application.ThreadException += (s, e) => { };
-	}
-
 	protected AquaTest()
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("de-DE");
@@ -102,8 +92,6 @@ public abstract class AquaTest : IDisposable
 	{
 		for (DateTime ende = DateTime.Now.AddSeconds(20); !bedingung() && DateTime.Now < ende; Thread.Sleep(20))
 			Application.DoEvents();
-		// The receiving thread writes to textBoxR too: it is given time to finish before the next click.
-		Thread.Sleep(200);
 		Assert.True(bedingung(), Meldungen);
 	}
 
@@ -134,5 +122,8 @@ public abstract class AquaTest : IDisposable
 		BaseTerm.frm = null;
 		if (controller != null)
 			controller.Kill();
+		string ordner = Environment.CurrentDirectory;
+		Environment.CurrentDirectory = Path.GetTempPath();
+		Directory.Delete(ordner, true);
 	}
 }
