@@ -11,6 +11,7 @@ public class BaseTerm : CommBase
 	public static TermForm frm;
 	public static BaseTerm term;
 	public static CommBaseSettings settings;
+	bool probe;
 
 	static readonly string[] ASCII = {"NUL", "SOH", "STX", "ETX", "EOT", "ENQ", "ACK", "BEL", "BS", "HT", "LF", "VT", "FF", "CR", "SO", "SI",
 		"DLE", "DC1", "DC2", "DC3", "DC4", "NAK", "SYN", "ETB", "CAN", "EM", "SUB", "ESC", "FS", "GS", "RS", "US"};
@@ -29,12 +30,10 @@ public class BaseTerm : CommBase
 		return settings;
 	}
 
-	bool probe;
-
 	/// <summary>
 	/// The answer to the probe (84) goes to ShowChar on the receiving thread: SucheAqua busy-waits on
-	/// the UI thread and must see it meanwhile. Every other byte waits for the UI thread, as a change of
-	/// text from another thread does on Windows: Mono's controls are not safe across threads.
+	/// the UI thread and must see it meanwhile. Every other byte is queued to the UI thread, in order,
+	/// as Windows serializes a change of text from another thread: Mono's controls are not safe across threads.
 	/// </summary>
 	protected override void OnRxChar(byte c)
 	{
