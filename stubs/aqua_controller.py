@@ -15,7 +15,7 @@ import os
 import socket
 import sys
 
-# relay test codes: on, off for relays 1..6
+# relay test: the code that switches relay 1..6 on; the code + 10 switches it off
 TESTCODES = {15: 0, 35: 1, 55: 2, 75: 3, 115: 4, 95: 5}
 
 
