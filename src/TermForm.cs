@@ -219,6 +219,8 @@ public partial class TermForm : System.Windows.Forms.Form
 		if (textBoxS.BackColor != Color.Gray)
 		{
 			ShowMsg("Com2...");
+			if (BaseTerm.term.Online)
+				OnOffLine();
 			BaseTerm.settings.port = "COM2:";
 			OnOffLine();
 			if (BaseTerm.term.Online)
@@ -229,6 +231,8 @@ public partial class TermForm : System.Windows.Forms.Form
 		if (textBoxS.BackColor != Color.Gray)
 		{
 			ShowMsg("Com3...");
+			if (BaseTerm.term.Online)
+				OnOffLine();
 			BaseTerm.settings.port = "COM3:";
 			OnOffLine();
 			if (BaseTerm.term.Online)
@@ -239,6 +243,8 @@ public partial class TermForm : System.Windows.Forms.Form
 		if (textBoxS.BackColor != Color.Gray)
 		{
 			ShowMsg("Com4...");
+			if (BaseTerm.term.Online)
+				OnOffLine();
 			BaseTerm.settings.port = "COM4:";
 			OnOffLine();
 			if (BaseTerm.term.Online)
@@ -249,6 +255,8 @@ public partial class TermForm : System.Windows.Forms.Form
 		if (textBoxS.BackColor != Color.Gray)
 		{
 			ShowMsg("Com5...");
+			if (BaseTerm.term.Online)
+				OnOffLine();
 			BaseTerm.settings.port = "COM5:";
 			OnOffLine();
 			if (BaseTerm.term.Online)
@@ -462,6 +470,7 @@ public partial class TermForm : System.Windows.Forms.Form
 				{
 					ShowMsg(">>>> ONLINE");
 					buttonO.Tag = "1";
+					LoggerAn = false;
 					buttonO.Text = "gehe Offline";
 				}
 				else
@@ -1235,8 +1244,8 @@ public partial class TermForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// Maps the two picker dates to Nummer values of logged rows and charts that range. Reads
-	/// Rows[0] and the last row without a check, so an empty Aqua_Tabelle throws here. Dates are
+	/// Maps the two picker dates to Nummer values of logged rows and charts that range. An empty
+	/// Aqua_Tabelle holds no date, so every date is outside the logger. Dates are
 	/// compared as yyyymmdd integers, e.g. 2024-03-07 becomes 20240307, so plain integer order
 	/// equals date order.
 	/// </summary>
@@ -1254,6 +1263,11 @@ public partial class TermForm : System.Windows.Forms.Form
 		int test3 = 0;
 		
 		bool zahl = false;
+		if (dataSet11.Aqua_Tabelle.Rows.Count == 0)
+		{
+			ShowMsg("Wert liegt außerhalb Logger");
+			return;
+		}
 		label12.Text = "möglich:  " + dataSet11.Aqua_Tabelle.Rows[0][3] + "." + dataSet11.Aqua_Tabelle.Rows[0][2] + "." + dataSet11.Aqua_Tabelle.Rows[0][1] + " bis  " + dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][3] + "." + dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][2] + "." + dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][1];
 
 		
@@ -1331,7 +1345,7 @@ public partial class TermForm : System.Windows.Forms.Form
 		axMSChart2.RandomFill = false;
 		axMSChart1.RandomFill = false;
 		// Ranges of up to 240 rows are drawn one row per point; longer ranges keep 240 points and
-		// thin the data. For example, 1000 rows give süber 5, so 240 points cover 1200 rows and
+		// thin the data. For example, 1000 rows give süber 6, so 240 points cover 1440 rows and
 		// reach past ende, which leaves those points blank.
 		if ((länge > 0) && (länge <= 24))
 		{
@@ -1354,34 +1368,33 @@ public partial class TermForm : System.Windows.Forms.Form
 		{
 			axMSChart2.RowCount = (short)240;
 			axMSChart1.RowCount = (short)240;
-			süber = 2;
+			süber = 3;
 		}
 		if ((länge > 720) && (länge <= 1440))
 		{
 			axMSChart2.RowCount = (short)240;
 			axMSChart1.RowCount = (short)240;
-			süber = 5;
+			süber = 6;
 		}
 		if ((länge > 1440) && (länge <= 2880))
 		{
 			axMSChart2.RowCount = (short)240;
 			axMSChart1.RowCount = (short)240;
-			süber = 11;
+			süber = 12;
 		}
 		if ((länge > 2880) && (länge <= 5760))
 		{
 			axMSChart2.RowCount = (short)240;
 			axMSChart1.RowCount = (short)240;
-			süber = 23;
+			süber = 24;
 		}
 		if ((länge > 5760) && (länge <= 11520))
 		{
 			axMSChart2.RowCount = (short)240;
 			axMSChart1.RowCount = (short)240;
-			süber = 47;
+			süber = 48;
 		}
-		// Nothing is drawn beyond 11520 rows; with süber 47, 240 points would cover only 11280
-		// rows.
+		// Nothing is drawn beyond 11520 rows.
 		if ((länge > 11520))
 			ShowMsg("Auswahlbereich zu groß!");
 		else
@@ -1546,12 +1559,13 @@ public partial class TermForm : System.Windows.Forms.Form
 		dataSet11.WriteXml(@"daten.xml");
 	}
 	/// <summary>
-	/// Runs in the constructor, so a missing daten.xml fails form creation.
+	/// Runs in the constructor; without daten.xml, as at the first start, the table stays empty.
 	/// </summary>
 	public void DatenvonXML()
 	{
 		dataSet11.Clear();
-		dataSet11.ReadXml(@"daten.xml");
+		if (System.IO.File.Exists(@"daten.xml"))
+			dataSet11.ReadXml(@"daten.xml");
 	}
 	/// <summary>
 	/// Sends the date and time of dateTimePicker1 as the controller clock, together with the limits

@@ -1,22 +1,30 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
 public class ControllerTests : AquaTest
 {
 	[Fact]
-	public void StartOhneControllerFindetNichts()
+	public void ErsterStartOhneDatenUndControllerFindetNichts()
 	{
-		Starten();
+		Starten(null);
 		Assert.EndsWith("Aqua nicht gefunden, bitte starten Sie nochmal\n", Meldungen);
+		C<Button>("button1").PerformClick();
+		Assert.EndsWith("Wert liegt außerhalb Logger\n", Meldungen);
 	}
 
 	[Fact]
-	public void SucheFindetControllerAufCom3UndFragtAn()
+	public void SucheFindetControllerHinterStummemPortUndFragtAn()
 	{
+		// COM1 opens but does not answer.
+		TcpListener stumm = new TcpListener(IPAddress.Loopback, basis + 1);
+		stumm.Start();
 		Controller(3, Zustand());
 		Starten();
-		Assert.Contains("Com2...\n>>>> PORT UNAVAILABLE\nCom3...\n>>>> ONLINE\nsende Anfrage...\nCOM3: Aqua gefunden\nsende Anfrage...", Meldungen);
+		stumm.Stop();
+		Assert.Contains("Com2...\n>>>> OFFLINE\n>>>> PORT UNAVAILABLE\nCom3...\n>>>> ONLINE\nsende Anfrage...\nCOM3: Aqua gefunden\nsende Anfrage...", Meldungen);
 		Warte(() => Meldungen.Contains("...Meßwerte erhalten"));
 	}
 

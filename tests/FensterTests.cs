@@ -9,12 +9,12 @@ using Xunit;
 public class FensterTests : AquaTest
 {
 	/// <summary>
-	/// daten.xml with hourly rows from 1.1.2026 to 3.1.2026.
+	/// daten.xml with hourly rows from 1.1.2026 on, for that many days.
 	/// </summary>
-	static string DreiTage()
+	static string Stündlich(int tage)
 	{
 		Aqua1_2.DataSet1 daten = new Aqua1_2.DataSet1();
-		for (int i = 0; i < 72; i++)
+		for (int i = 0; i < 24 * tage; i++)
 		{
 			int h = i % 24;
 			daten.Aqua_Tabelle.Rows.Add(i + 1, 2026, 1, 1 + i / 24, h, 24 + i / 10.0, 6.5 + i / 100.0, 100.0,
@@ -40,9 +40,9 @@ public class FensterTests : AquaTest
 	}
 
 	[Fact]
-	public void EinTagUndDreiTageImDiagramm()
+	public void EinTagDreiTageUndVieleTageImDiagramm()
 	{
-		Starten(DreiTage());
+		Starten(Stündlich(25));
 		Tage(1, 1);
 		Assert.Equal(24, C<AxMSChart>("axMSChart1").RowCount);
 		for (int h = 0; h < 24; h++)
@@ -63,13 +63,17 @@ public class FensterTests : AquaTest
 		Assert.Equal("3|6,98", Punkt("axMSChart1", 49, 1));
 		Assert.Equal("|", Punkt("axMSChart1", 73, 1));
 		Assert.Equal("|0", Punkt("axMSChart2", 73, 4));
-		Assert.Contains("möglich:  1.1.2026 bis  3.1.2026", C<Label>("label12").Text);
+		Assert.Contains("möglich:  1.1.2026 bis  25.1.2026", C<Label>("label12").Text);
+
+		// 600 rows, every third one a point: the last day is charted too.
+		Tage(1, 25);
+		Assert.Equal("25|" + (6.5 + 576 / 100.0), Punkt("axMSChart1", 193, 1));
 	}
 
 	[Fact]
 	public void TagAusserhalbDesLoggersZeichnetNichts()
 	{
-		Starten(DreiTage());
+		Starten(Stündlich(3));
 		Tage(2, 2);
 		string vorher = Punkt("axMSChart2", 5, 1);
 		C<Button>("button5").PerformClick();
@@ -111,6 +115,8 @@ public class FensterTests : AquaTest
 
 		TcpClient seite = Online(5);
 		Assert.Contains(">>>> ONLINE", Meldungen);
+		C<Button>("button4").PerformClick();
+		Assert.Equal(1, seite.GetStream().ReadByte());
 		Assert.Equal("gehe Offline", C<Button>("buttonO").Text);
 		Assert.False(C<Button>("buttonSet").Enabled);
 		C<Button>("buttonO").PerformClick();
