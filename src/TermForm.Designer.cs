@@ -532,7 +532,7 @@ public partial class TermForm
 		this.textBoxS.Location = new System.Drawing.Point(10, 390);
 		this.textBoxS.Name = "textBoxS";
 		this.textBoxS.Size = new System.Drawing.Size(400, 20);
-		this.textBoxS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
+		this.textBoxS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxS_KeyPress);
 		// 
 		// buttonClr
 		// 
@@ -748,7 +748,7 @@ public partial class TermForm
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 		this.Name = "TermForm";
 		this.Text = "Aqua";
-		this.Load += new System.EventHandler(this.BaseTermForm_Load);
+		this.Load += new System.EventHandler(this.TermForm_Load);
 		((System.ComponentModel.ISupportInitialize)(this.dataSet11)).EndInit();
 		this.ResumeLayout(false);
 		this.PerformLayout();

@@ -184,7 +184,7 @@ public partial class TermForm : System.Windows.Forms.Form
 		
 	}
 
-	private void BaseTermForm_Load(object sender, System.EventArgs e)
+	private void TermForm_Load(object sender, System.EventArgs e)
 	{
 		SucheAqua();
 		heuteTag = dateTimePicker1.Value.Day;
@@ -412,7 +412,7 @@ public partial class TermForm : System.Windows.Forms.Form
 	/// Text between &lt; and &gt; is collected and sent as a control name through SendCtrl. If that
 	/// fails, the text typed since &lt; is removed again.
 	/// </summary>
-	private void textBox5_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+	private void textBoxS_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 	{
 		byte c = ((byte)e.KeyChar);
 		if ((c < 32) || (c > 126))
