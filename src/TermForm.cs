@@ -493,9 +493,9 @@ public partial class TermForm : System.Windows.Forms.Form
 	/// Sends one byte only when the port is open and no transfer is flagged. Callers clear LoggerAn
 	/// first to force the send. It resets AnzahlWorte before sending, so the reply is counted from 1.
 	/// </summary>
-	private void AnfrageSenden(byte asci, bool a)
+	private void AnfrageSenden(byte asci, bool melden)
 	{
-		if (a == true)
+		if (melden == true)
 			ShowMsg("sende Anfrage...");
 		if (buttonO.Tag.ToString() == "1")
 		{
@@ -1256,13 +1256,13 @@ public partial class TermForm : System.Windows.Forms.Form
 		int month;
 		int year;
 		int start = 0;
-		int start2 = 0; 
+		int ende = 0; 
 		
-		int test1 = 0;
-		int test2 = 0;
-		int test3 = 0;
+		int datum = 0;
+		int ersterTag = 0;
+		int letzterTag = 0;
 		
-		bool zahl = false;
+		bool außerhalb = false;
 		if (dataSet11.Aqua_Tabelle.Rows.Count == 0)
 		{
 			ShowMsg("Wert liegt außerhalb Logger");
@@ -1271,17 +1271,17 @@ public partial class TermForm : System.Windows.Forms.Form
 		label12.Text = "möglich:  " + dataSet11.Aqua_Tabelle.Rows[0][3] + "." + dataSet11.Aqua_Tabelle.Rows[0][2] + "." + dataSet11.Aqua_Tabelle.Rows[0][1] + " bis  " + dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][3] + "." + dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][2] + "." + dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][1];
 
 		
-		test1 = (dateTimePicker1.Value.Date.Year) * 10000 + (dateTimePicker1.Value.Date.Month) * 100 + dateTimePicker1.Value.Date.Day;
-		test2 = ((int)dataSet11.Aqua_Tabelle.Rows[0][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[0][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[0][3]);
-		test3 = ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][3]);
-		if (((test1 < test2) || (test1 > test3)))
-			zahl = true;
+		datum = (dateTimePicker1.Value.Date.Year) * 10000 + (dateTimePicker1.Value.Date.Month) * 100 + dateTimePicker1.Value.Date.Day;
+		ersterTag = ((int)dataSet11.Aqua_Tabelle.Rows[0][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[0][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[0][3]);
+		letzterTag = ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][3]);
+		if (((datum < ersterTag) || (datum > letzterTag)))
+			außerhalb = true;
 
 
 		year = dateTimePicker1.Value.Date.Year; 
 		month = dateTimePicker1.Value.Date.Month;
 		day = dateTimePicker1.Value.Date.Day;
-		if (zahl == false)
+		if (außerhalb == false)
 		{
 			// Walks backwards so the last assignment wins: start ends as the Nummer of the first
 			// row of that day.
@@ -1297,37 +1297,37 @@ public partial class TermForm : System.Windows.Forms.Form
 		year = dateTimePicker2.Value.Date.Year; 
 		month = dateTimePicker2.Value.Date.Month;
 		day = dateTimePicker2.Value.Date.Day;
-		test1 = (dateTimePicker2.Value.Date.Year) * 10000 + (dateTimePicker2.Value.Date.Month) * 100 + dateTimePicker2.Value.Date.Day;
-		test2 = ((int)dataSet11.Aqua_Tabelle.Rows[0][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[0][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[0][3]);
-		test3 = ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][3]);
-		// zahl is never reset after the first check, so an out-of-range start date also blocks the
+		datum = (dateTimePicker2.Value.Date.Year) * 10000 + (dateTimePicker2.Value.Date.Month) * 100 + dateTimePicker2.Value.Date.Day;
+		ersterTag = ((int)dataSet11.Aqua_Tabelle.Rows[0][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[0][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[0][3]);
+		letzterTag = ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][1]) * 10000 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][2]) * 100 + ((int)dataSet11.Aqua_Tabelle.Rows[dataSet11.Aqua_Tabelle.Rows.Count - 1][3]);
+		// außerhalb is never reset after the first check, so an out-of-range start date also blocks the
 		// chart.
-		if (((test1 < test2) || (test1 > test3)))
-			zahl = true;
+		if (((datum < ersterTag) || (datum > letzterTag)))
+			außerhalb = true;
 
-		if (zahl == false)
+		if (außerhalb == false)
 		{
-			// Walks forwards so start2 ends as the Nummer of the last row of that day.
+			// Walks forwards so ende becomes the Nummer of the last row of that day.
 			for (i = 0; i <= dataSet11.Aqua_Tabelle.Rows.Count - 1; i ++)
 				if (((int)dataSet11.Aqua_Tabelle.Rows[i][3] == day) &&
 					((int)dataSet11.Aqua_Tabelle.Rows[i][2] == month) &&
 					((int)dataSet11.Aqua_Tabelle.Rows[i][1] == year))
 
-					start2 = (int)dataSet11.Aqua_Tabelle.Rows[i][0];
+					ende = (int)dataSet11.Aqua_Tabelle.Rows[i][0];
 
 			
 		}
 
 		
 		// A start day after the end day is reported as out of range instead of charting backwards.
-		if (start > start2)
-			zahl = true;
+		if (start > ende)
+			außerhalb = true;
 
-		if (zahl)
+		if (außerhalb)
 			ShowMsg("Wert liegt außerhalb Logger");
 		else
 			
-			MSChartanzeigen(start, start2);
+			MSChartanzeigen(start, ende);
 	}
 
 	/// <summary>
