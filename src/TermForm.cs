@@ -1144,19 +1144,19 @@ public partial class TermForm : System.Windows.Forms.Form
 		// Nummer is the position in the table plus one, which is what Auswahlprüfen and
 		// MSChartanzeigen depend on.
 		tLrow["Nummer"] = tableLogger.Rows.Count + 1;
-		jahr = System.Convert.ToInt16(myArray[1,g]);
+		jahr = myArray[1,g];
 		jahr += 1792;
 		tLrow["Jahr"] = jahr;
-		monat = System.Convert.ToInt16(myArray[2,g]);
+		monat = myArray[2,g];
 		tLrow["Monat"] = monat;
-		tag = System.Convert.ToInt16(myArray[3,g]);
+		tag = myArray[3,g];
 		tLrow["Tag"] = tag;
-		stunde = System.Convert.ToInt16(myArray[4,g]);
+		stunde = myArray[4,g];
 		tLrow["Stunde"] = stunde;
-		temperatur = System.Convert.ToDouble(myArray[5,g]);
+		temperatur = myArray[5,g];
 		temperatur = (temperatur + 200) / 10;
 		tLrow["Temperatur"] = temperatur;
-		ph = System.Convert.ToDouble(myArray[6,g]);
+		ph = myArray[6,g];
 		ph = ph * 2 + 380;
 		// Rounds to a whole hundredth before dividing, so the pH stored in the XML has two
 		// decimals.
@@ -1164,15 +1164,15 @@ public partial class TermForm : System.Windows.Forms.Form
 		ph = a;
 		ph /= 100;
 		tLrow["pH"] = ph;
-		leitwert = System.Convert.ToDouble(myArray[7,g]);
+		leitwert = myArray[7,g];
 		tLrow["Leitwert"] = leitwert;
-		licht1 = System.Convert.ToInt16(myArray[8,g]);
+		licht1 = myArray[8,g];
 		tLrow["Licht1"] = licht1;
-		licht2 = System.Convert.ToInt16(myArray[9,g]);
+		licht2 = myArray[9,g];
 		tLrow["Licht2"] = licht2;
-		co2 = System.Convert.ToInt16(myArray[10,g]);
+		co2 = myArray[10,g];
 		tLrow["CO2"] = co2;
-		heizung = System.Convert.ToInt16(myArray[11,g]);
+		heizung = myArray[11,g];
 		tLrow["Heizung"] = heizung;
 		tableLogger.Rows.Add(tLrow);
 
@@ -1188,14 +1188,14 @@ public partial class TermForm : System.Windows.Forms.Form
 	/// </summary>
 	private void ArrayinTabelle()
 	{
-		if (System.Convert.ToInt16(bnummer) == 0)
+		if (bnummer == 0)
 		{ 
 			ShowMsg("keine Loggerdaten vorhanden");
 			Auswahlprüfen();
 		}
 		else
 		{	
-			for (int i = 1; i <= System.Convert.ToInt16(bnummer); i++)
+			for (int i = 1; i <= bnummer; i++)
 				AddaRow(i-1);
 
 			DateninXML();
@@ -1349,49 +1349,49 @@ public partial class TermForm : System.Windows.Forms.Form
 		// reach past ende, which leaves those points blank.
 		if ((länge > 0) && (länge <= 24))
 		{
-			axMSChart2.RowCount = (short)24;
-			axMSChart1.RowCount = (short)24;
+			axMSChart2.RowCount = 24;
+			axMSChart1.RowCount = 24;
 		}
 		if ((länge > 24) && (länge <= 120))
 		{
-			axMSChart2.RowCount = (short)120;
-			axMSChart1.RowCount = (short)120;
+			axMSChart2.RowCount = 120;
+			axMSChart1.RowCount = 120;
 			
 		}
 		if ((länge > 120) && (länge <= 240))
 		{
-			axMSChart2.RowCount = (short)240;
-			axMSChart1.RowCount = (short)240;
+			axMSChart2.RowCount = 240;
+			axMSChart1.RowCount = 240;
 			süber = 1;
 		}
 		if ((länge > 240) && (länge <= 720))
 		{
-			axMSChart2.RowCount = (short)240;
-			axMSChart1.RowCount = (short)240;
+			axMSChart2.RowCount = 240;
+			axMSChart1.RowCount = 240;
 			süber = 3;
 		}
 		if ((länge > 720) && (länge <= 1440))
 		{
-			axMSChart2.RowCount = (short)240;
-			axMSChart1.RowCount = (short)240;
+			axMSChart2.RowCount = 240;
+			axMSChart1.RowCount = 240;
 			süber = 6;
 		}
 		if ((länge > 1440) && (länge <= 2880))
 		{
-			axMSChart2.RowCount = (short)240;
-			axMSChart1.RowCount = (short)240;
+			axMSChart2.RowCount = 240;
+			axMSChart1.RowCount = 240;
 			süber = 12;
 		}
 		if ((länge > 2880) && (länge <= 5760))
 		{
-			axMSChart2.RowCount = (short)240;
-			axMSChart1.RowCount = (short)240;
+			axMSChart2.RowCount = 240;
+			axMSChart1.RowCount = 240;
 			süber = 24;
 		}
 		if ((länge > 5760) && (länge <= 11520))
 		{
-			axMSChart2.RowCount = (short)240;
-			axMSChart1.RowCount = (short)240;
+			axMSChart2.RowCount = 240;
+			axMSChart1.RowCount = 240;
 			süber = 48;
 		}
 		// Nothing is drawn beyond 11520 rows.
