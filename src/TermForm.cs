@@ -1581,7 +1581,7 @@ public partial class TermForm : System.Windows.Forms.Form
 		konfigUebertragen();
 	}
 	/// <summary>
-	/// Sends command 5 followed by 17 bytes in a fixed order that matches KonfigurationAuswerten,
+	/// Sends command 5 followed by 16 bytes: the ten limits in the order KonfigurationAuswerten reads them,
 	/// then year, month, day, hour, minute and percent. LoggerAn is cleared before each byte so
 	/// AnfrageSenden does not refuse to send. The last send leaves it true so ShowChar (auswahl 21)
 	/// waits for the 255 acknowledge.
