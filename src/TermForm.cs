@@ -521,7 +521,7 @@ public partial class TermForm : System.Windows.Forms.Form
 	/// </summary>
 	private void MeßwerteAuswerten(string wert)
 	{
-		int zahl2 = 0; 
+		int vollesJahr = 0; 
 		if (AnzahlWorte == 1)
 		{ 
 			textBox1.Text =	UmTempIntString(wert);
@@ -538,9 +538,9 @@ public partial class TermForm : System.Windows.Forms.Form
 			textBox4.Text = wert;
 		if (AnzahlWorte == 5)
 		{
-			zahl2 = int.Parse(wert);
-			zahl2 += 1792;
-			textBox22.Text = zahl2.ToString();
+			vollesJahr = int.Parse(wert);
+			vollesJahr += 1792;
+			textBox22.Text = vollesJahr.ToString();
 		}
 		if (AnzahlWorte == 6)
 			textBox21.Text = wert;
@@ -1339,7 +1339,7 @@ public partial class TermForm : System.Windows.Forms.Form
 	{
 		int länge = 0;
 		int süber = 1;
-		int was = 1;
+		int zeile = 1;
 		dataSet11.Aqua_Tabelle.DefaultView.Sort = "Nummer";
 		länge = ende - start;
 		axMSChart2.RandomFill = false;
@@ -1400,19 +1400,19 @@ public partial class TermForm : System.Windows.Forms.Form
 		else
 		{
 			ShowMsg("Länge Tabelle: " + ende + " Zeilen");
-			// was is moved back by one step because the loop adds süber before it is first used,
+			// zeile is moved back by one step because the loop adds süber before it is first used,
 			// so the first point falls on start. If it is clamped, the first point is row 1.
-			was = start - süber;
-			if (was <= 0)
-				was = 1 - süber;
+			zeile = start - süber;
+			if (zeile <= 0)
+				zeile = 1 - süber;
 		
 			for (int i = 1; i <= axMSChart1.RowCount; i++)
 			{
-				was += süber;
+				zeile += süber;
 				axMSChart1.Row = (short)i; 
 				axMSChart2.Row = (short)i;  
 
-				if (was <= ende)
+				if (zeile <= ende)
 				{
 					// In 24-point mode every point gets its hour as a label. In the wider modes
 					// only rows with hour 0 get their day as a label, which leaves one tick per
@@ -1420,17 +1420,17 @@ public partial class TermForm : System.Windows.Forms.Form
 					if (axMSChart1.RowCount == 24)
 					{
 						// Nummer is taken to equal its row position plus one, which is why
-						// Rows[was - 1] is read. The sort set on DefaultView has no effect on
+						// Rows[zeile - 1] is read. The sort set on DefaultView has no effect on
 						// Rows.
-						axMSChart1.RowLabel = dataSet11.Aqua_Tabelle.Rows[was - 1][4].ToString();
-						axMSChart2.RowLabel = dataSet11.Aqua_Tabelle.Rows[was - 1][4].ToString();
+						axMSChart1.RowLabel = dataSet11.Aqua_Tabelle.Rows[zeile - 1][4].ToString();
+						axMSChart2.RowLabel = dataSet11.Aqua_Tabelle.Rows[zeile - 1][4].ToString();
 					}
 					else 
 					{
-						if (((int)dataSet11.Aqua_Tabelle.Rows[was - 1][4] == 0))
+						if (((int)dataSet11.Aqua_Tabelle.Rows[zeile - 1][4] == 0))
 						{
-							axMSChart2.RowLabel = dataSet11.Aqua_Tabelle.Rows[was - 1][3].ToString();
-							axMSChart1.RowLabel = dataSet11.Aqua_Tabelle.Rows[was - 1][3].ToString();
+							axMSChart2.RowLabel = dataSet11.Aqua_Tabelle.Rows[zeile - 1][3].ToString();
+							axMSChart1.RowLabel = dataSet11.Aqua_Tabelle.Rows[zeile - 1][3].ToString();
 						}
 						else
 						{
@@ -1444,12 +1444,12 @@ public partial class TermForm : System.Windows.Forms.Form
 					axMSChart2.RowLabel = "";
 					axMSChart1.RowLabel = "";
 				}
-				if (was <= ende)
+				if (zeile <= ende)
 				{
 					axMSChart1.Column = 1;
-					axMSChart1.Data = dataSet11.Aqua_Tabelle.Rows[was - 1][6].ToString();
+					axMSChart1.Data = dataSet11.Aqua_Tabelle.Rows[zeile - 1][6].ToString();
 					axMSChart2.Column = 1;
-					axMSChart2.Data = dataSet11.Aqua_Tabelle.Rows[was - 1][5].ToString();
+					axMSChart2.Data = dataSet11.Aqua_Tabelle.Rows[zeile - 1][5].ToString();
 				}
 				else 
 				{
@@ -1458,25 +1458,25 @@ public partial class TermForm : System.Windows.Forms.Form
 					axMSChart2.Column = 1;
 					axMSChart2.Data = "";
 				}
-				if (was <= ende)
+				if (zeile <= ende)
 				{
 					axMSChart1.Column = 2;
-					if (((int)dataSet11.Aqua_Tabelle.Rows[was - 1][10] == 1))
+					if (((int)dataSet11.Aqua_Tabelle.Rows[zeile - 1][10] == 1))
 						axMSChart1.Data = "6,15";
 					else
 						axMSChart1.Data = "";
 					axMSChart2.Column = 2;
-					if (((int)dataSet11.Aqua_Tabelle.Rows[was - 1][9] == 1))
+					if (((int)dataSet11.Aqua_Tabelle.Rows[zeile - 1][9] == 1))
 						axMSChart2.Data = "21";
 					else
 						axMSChart2.Data = "";
 					axMSChart2.Column = 3;
-					if (((int)dataSet11.Aqua_Tabelle.Rows[was - 1][8] == 1))
+					if (((int)dataSet11.Aqua_Tabelle.Rows[zeile - 1][8] == 1))
 						axMSChart2.Data = "22";
 					else 
 						axMSChart2.Data = "";
 					axMSChart2.Column = 4;
-					if (((int)dataSet11.Aqua_Tabelle.Rows[was - 1][11] == 1))
+					if (((int)dataSet11.Aqua_Tabelle.Rows[zeile - 1][11] == 1))
 						axMSChart2.Data = "27";
 					else 
 						axMSChart2.Data = "";
